@@ -68,6 +68,8 @@ public static class Scenes
             level.star1 = Sprite("Star1", level.starpanel.transform, Vector2.zero, Vector3.one);
             level.star2 = Sprite("Star1 (1)", level.starpanel.transform, Vector2.zero, Vector3.one);
             level.star3 = Sprite("Star1 (2)", level.starpanel.transform, Vector2.zero, Vector3.one);
+            foreach (GameObject star in new[] { level.star1, level.star2, level.star3 })
+                star.SetActive(false);
         }
         pages.previousButton = Press("Previous", null, pages.GoToPreviousLevelpanel);
         pages.nextButton = Press("Next", null, pages.GoToNextPanel);
