@@ -166,6 +166,7 @@ public static class Scenes
         lives.lifeImage3 = Sprite("Heart3", lives.transform, new Vector2(-2, 9), Vector3.one);
         Make("SceneSelection").AddComponent<SceneSelection>();
         Make("InterAd").AddComponent<InterAd>();
+        Make("RewardVideo").AddComponent<RewardVideo>();
     }
 
     static GameObject Make(string name, Transform parent = null, bool active = true)

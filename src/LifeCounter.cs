@@ -8,8 +8,8 @@ public class LifeCounter : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Only the value 3 turns images back on; lower values only turn them off, and values
-        // outside 0–3 change nothing.
+        // One image shows for each life from 0 to 3, so the hearts come back after an extra life;
+        // values outside 0–3 change nothing.
         if(GameController.life == 3)   
         {
             lifeImage1.SetActive(true);
@@ -18,10 +18,13 @@ public class LifeCounter : MonoBehaviour
         }
         if(GameController.life == 2)
         {
+            lifeImage1.SetActive(true);
+            lifeImage2.SetActive(true);
             lifeImage3.SetActive(false);
         }
         else if(GameController.life == 1)
         {
+            lifeImage1.SetActive(true);
             lifeImage2.SetActive(false);
             lifeImage3.SetActive(false);
         }

@@ -200,6 +200,22 @@ public class GameTests : IDisposable
     }
 
     [Fact]
+    public void ExtraLifeGivesOneLifeForAVideo()
+    {
+        PlayerPrefs.SetInt("life", 1);
+        Game game = OpenLevel(1, 1);
+        string screen = game.Run("click ExtraLife");
+        Assert.Contains("Rewarded video watched", output.ToString());
+        Assert.Equal(2, PlayerPrefs.GetInt("life"));
+        Assert.Contains("sprite Heart2", screen);
+        Assert.DoesNotContain("sprite Heart3", screen);
+
+        screen = game.Run("click ExtraLife");
+        Assert.Equal(3, PlayerPrefs.GetInt("life"));
+        Assert.DoesNotContain("button ExtraLife", screen);
+    }
+
+    [Fact]
     public void BackKeyAndDeleteProgress()
     {
         PlayerPrefs.SetInt("life", 1);

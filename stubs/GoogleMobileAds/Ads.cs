@@ -82,3 +82,39 @@ namespace GoogleMobileAds.Api
         }
     }
 }
+
+namespace GoogleMobileAds.Api
+{
+    public class Reward : EventArgs
+    {
+    }
+
+    public class RewardBasedVideoAd
+    {
+        string adUnitId;
+        bool loaded;
+
+        public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
+
+        public event EventHandler<Reward> OnAdRewarded;
+
+        public void LoadAd(AdRequest request, string adUnitId)
+        {
+            this.adUnitId = adUnitId;
+            loaded = true;
+        }
+
+        public bool IsLoaded()
+        {
+            return loaded;
+        }
+
+        /// <summary>Plays the video as watched to the end, then rewards; loaded again only after the next LoadAd.</summary>
+        public void Show()
+        {
+            loaded = false;
+            Console.WriteLine("Rewarded video watched: " + adUnitId);
+            OnAdRewarded?.Invoke(this, new Reward());
+        }
+    }
+}
