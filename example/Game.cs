@@ -66,7 +66,7 @@ public class Game
                 break;
             case "tap":
                 GameObject target = Player.Visible().FirstOrDefault(o => o.name == name);
-                if (target != null)
+                if (target != null && Camera.main != null)
                     Input.FeedTouch(Camera.main.WorldToScreenPoint(target.transform.position));
                 else
                     Console.WriteLine("Nothing called " + name + " to tap");
@@ -74,8 +74,8 @@ public class Game
             case "back":
                 Input.FeedKey(KeyCode.Escape);
                 break;
-            case "wait":
-                double until = Now + double.Parse(name, CultureInfo.InvariantCulture);
+            case "wait" when double.TryParse(name, NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds):
+                double until = Now + seconds;
                 while (Now < until - 1e-6)
                     Frame();
                 break;
