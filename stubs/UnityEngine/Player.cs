@@ -74,7 +74,7 @@ namespace UnityEngine
         static void SendToRunning(string message)
         {
             foreach (MonoBehaviour behaviour in Behaviours())
-                if (behaviour.started && behaviour.gameObject.activeInHierarchy && objects.Contains(behaviour.gameObject))
+                if (behaviour.started && behaviour.gameObject.activeInHierarchy)
                     behaviour.Send(message);
         }
 
