@@ -30,15 +30,18 @@ namespace UnityEngine
         {
             Vector3 scale = transform.lossyScale;
             half = new Vector2(Math.Abs(scale.x) / 2, Math.Abs(scale.y) / 2);
-            Vector2 d = (Vector2)point - (Vector2)transform.position;
-            float angle = transform.rotation.eulerAngles.z * MathF.PI / 180;
-            return new Vector2(d.x * MathF.Cos(angle) + d.y * MathF.Sin(angle), -d.x * MathF.Sin(angle) + d.y * MathF.Cos(angle));
+            return Turn(point - (Vector2)transform.position, -transform.rotation.eulerAngles.z);
         }
 
         internal Vector2 ToWorld(Vector2 direction)
         {
-            float angle = transform.rotation.eulerAngles.z * MathF.PI / 180;
-            return new Vector2(direction.x * MathF.Cos(angle) - direction.y * MathF.Sin(angle), direction.x * MathF.Sin(angle) + direction.y * MathF.Cos(angle));
+            return Turn(direction, transform.rotation.eulerAngles.z);
+        }
+
+        static Vector2 Turn(Vector2 v, float degrees)
+        {
+            float angle = degrees * MathF.PI / 180;
+            return new Vector2(v.x * MathF.Cos(angle) - v.y * MathF.Sin(angle), v.x * MathF.Sin(angle) + v.y * MathF.Cos(angle));
         }
 
         internal override bool Contains(Vector2 point)

@@ -85,7 +85,7 @@ namespace UnityEngine
 
         internal static IEnumerable<T> Active<T>() where T : class
         {
-            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>());
+            return Visible().SelectMany(o => o.components.OfType<T>());
         }
 
         /// <summary>The active objects of the scene and the kept ones, for the host to show.</summary>
