@@ -109,7 +109,7 @@ public class Game
         Player.Frame(deltaTime);
     }
 
-    /// <summary>The scene's name, then each visible text, button and sprite, and the banner.</summary>
+    /// <summary>The scene's name, then each visible text, button and sprite, the banner and the music.</summary>
     public string Screen()
     {
         StringBuilder screen = new StringBuilder("== " + SceneManager.GetActiveScene().name + " ==\n");
@@ -123,6 +123,7 @@ public class Game
                 screen.Append(string.Format(CultureInfo.InvariantCulture, "sprite {0} at {1} tilt {2}\n", o.name, (Vector2)o.transform.position, o.transform.rotation.eulerAngles.z));
         }
         screen.Append("banner " + (AdManager.bannerView != null && AdManager.bannerView.IsShowing ? "shows" : "hidden") + "\n");
+        screen.Append("music " + (SoundManager.sound != null && SoundManager.sound.isPlaying ? "plays" : "stopped") + "\n");
         return screen.ToString();
     }
 }
