@@ -379,7 +379,7 @@ public class Stage3Positions : MonoBehaviour
             }
             else if (subLevelNumber == 3)
             {
-                rnd.ball.transform.position = grid2;
+                rnd.ball.transform.position = grid3;
             }
         }
         if(levelNumber == 30)

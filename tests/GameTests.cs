@@ -169,6 +169,11 @@ public class GameTests : IDisposable
         game.Run("click Menu");
         game.Run("click 1");
         Assert.Contains("text GameOverPanel", game.Run("click Play"));
+
+        // Level 29's three sub-levels start the ball on three different cells.
+        OpenLevel(29, 29);
+        GameController level = Player.Visible().Select(o => o.GetComponent<GameController>()).First(c => c != null);
+        Assert.Equal(3, new[] { 1, 2, 3 }.Select(sub => { level.stage3.LoadCorrectLevel(29, sub); return level.ball.transform.position; }).Distinct().Count());
     }
 
     [Fact]
