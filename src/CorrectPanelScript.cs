@@ -19,12 +19,13 @@ public class CorrectPanelScript : MonoBehaviour
 
     /// <summary>
     /// Runs every frame, re-reading GameController.reactionTime. Uses the same 5 and 10 second
-    /// limits as CorrectAnswer: three, two or one star.
+    /// limits as CorrectAnswer: three, two or one star. Only the text rounds, to the nearest even
+    /// second: 4.5 s gives 4, 5.5 s gives 6.
     /// </summary>
     private void ReactionTime()
     {
         reactionTime = GameController.reactionTime;
-        reactionTimeText.text = "Reaction Time " + reactionTime + " seconds";
+        reactionTimeText.text = "Reaction Time " + System.Convert.ToInt64(reactionTime) + " seconds";
 
         if(reactionTime <=5)
         {

@@ -186,13 +186,13 @@ public class GameController : MonoBehaviour
 
 
         // Runs every frame after a tap. stopwatch is set, since a tap is only accepted after
-        // timeEnded. Rounding goes to the nearest even second: 4.5 s gives 4, 5.5 s gives 6.
+        // timeEnded.
         if (bucketSelected)
         {
             selectedBucket.GetComponent<Renderer>().material.color = new Color32(255, 0, 0, 255);
             stopwatch.Stop();
 
-            reactionTime = Convert.ToInt64(stopwatch.Elapsed.TotalSeconds);
+            reactionTime = (float)stopwatch.Elapsed.TotalSeconds;
         }
 
 
