@@ -8,6 +8,9 @@ public class InterAd : MonoBehaviour
 
     public void Start()
     {
+        // The interstitial from the previous scene was never shown: release it before replacing it.
+        if (interstitial != null)
+            interstitial.Destroy();
         RequestInterstitial();
     }
 

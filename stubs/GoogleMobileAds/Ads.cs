@@ -80,6 +80,11 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Console.WriteLine("Interstitial ad showed: " + adUnitId);
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 }
 
