@@ -17,6 +17,9 @@ public class AdManager : MonoBehaviour
     {
         string id = "ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_AD_UNIT_ID"; //Banner id
 
+        // A second AdManager, from a scene loaded again, releases the banner it replaces.
+        if (bannerView != null)
+            bannerView.Destroy();
         bannerView = new BannerView(id, AdSize.Banner, AdPosition.Top); //Show add at top of screen
         AdRequest request = new AdRequest.Builder().Build();
 

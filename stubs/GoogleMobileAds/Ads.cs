@@ -52,6 +52,11 @@ namespace GoogleMobileAds.Api
         {
             hidden = true;
         }
+
+        public void Destroy()
+        {
+            IsLoaded = false;
+        }
     }
 
     public class InterstitialAd
