@@ -77,18 +77,13 @@ public class Stage3Positions : MonoBehaviour
         // takes.
         if (levelNumber == 21)
         {
-            Vector2 v20 = grid20; Vector3 rot20 = new Vector3(0, 0, 30f);
-            Vector2 v22 = grid22; Vector3 rot22 = new Vector3(0, 0, 30f);
-            Vector2 v27 = grid27; Vector3 rot27 = new Vector3(0, 0, -30f);
-            Vector2 v31 = grid31; Vector3 rot31 = new Vector3(0, 0, -30f);
-            Vector2 v36 = grid36; Vector3 rot36 = new Vector3(0, 0, 30f);
             // Sticks are added on every call, and nothing here removes earlier ones. Calling this
             // twice for a board leaves duplicate sticks on the same cells.
-            rnd.StickInstantiate(v20, rot20);
-            rnd.StickInstantiate(v22, rot22);
-            rnd.StickInstantiate(v27, rot27);
-            rnd.StickInstantiate(v31, rot31);
-            rnd.StickInstantiate(v36, rot36);
+            rnd.StickInstantiate(grid20, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid22, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid27, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid31, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid36, new Vector3(0, 0, 30f));
             // Sub-levels 1 to 3 choose the ball's starting cell on an unchanged layout. Any other
             // value still places the sticks but leaves the ball at its previous position.
             if (subLevelNumber == 1)
@@ -108,18 +103,12 @@ public class Stage3Positions : MonoBehaviour
         }
         if (levelNumber == 22)
         {
-            Vector2 v13 = grid13; Vector3 rot13 = new Vector3(0, 0, 30f);
-            Vector2 v16 = grid16; Vector3 rot16 = new Vector3(0, 0, 30f);
-            Vector2 v21 = grid21; Vector3 rot21 = new Vector3(0, 0, -30f);
-            Vector2 v26 = grid26; Vector3 rot26 = new Vector3(0, 0, -30f);
-            Vector2 v28 = grid28; Vector3 rot28 = new Vector3(0, 0, 30f);
-            Vector2 v29 = grid29; Vector3 rot29 = new Vector3(0, 0, 30f);
-            rnd.StickInstantiate(v13, rot13);
-            rnd.StickInstantiate(v16, rot16);
-            rnd.StickInstantiate(v21, rot21);
-            rnd.StickInstantiate(v26, rot26);
-            rnd.StickInstantiate(v28, rot28);
-            rnd.StickInstantiate(v29, rot29);
+            rnd.StickInstantiate(grid13, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid16, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid21, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid26, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid28, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid29, new Vector3(0, 0, 30f));
             if (subLevelNumber == 1)
             {
                 // In this level and most others, the starting cells lie in the top row (grid1 to
@@ -137,20 +126,13 @@ public class Stage3Positions : MonoBehaviour
         }
         if (levelNumber == 23)
         {
-            Vector2 v15 = grid15; Vector3 rot15 = new Vector3(0, 0, -30f);
-            Vector2 v17 = grid17; Vector3 rot17 = new Vector3(0, 0, 30f);
-            Vector2 v20 = grid20; Vector3 rot20 = new Vector3(0, 0, -30f);
-            Vector2 v22 = grid22; Vector3 rot22 = new Vector3(0, 0, -30f);
-            Vector2 v23 = grid23; Vector3 rot23 = new Vector3(0, 0, -30f);
-            Vector2 v33 = grid33; Vector3 rot33 = new Vector3(0, 0, 30f);
-            Vector2 v35 = grid35; Vector3 rot35 = new Vector3(0, 0, 30f);
-            rnd.StickInstantiate(v15, rot15);
-            rnd.StickInstantiate(v17, rot17);
-            rnd.StickInstantiate(v20, rot20);
-            rnd.StickInstantiate(v22, rot22);
-            rnd.StickInstantiate(v23, rot23);
-            rnd.StickInstantiate(v33, rot33);
-            rnd.StickInstantiate(v35, rot35);
+            rnd.StickInstantiate(grid15, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid17, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid20, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid22, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid23, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid33, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid35, new Vector3(0, 0, 30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid5;
@@ -168,22 +150,14 @@ public class Stage3Positions : MonoBehaviour
         }
         if (levelNumber == 24)
         {
-            Vector2 v9 = grid9; Vector3 rot9 = new Vector3(0, 0, -30f);
-            Vector2 v13 = grid13; Vector3 rot13 = new Vector3(0, 0, -30f);
-            Vector2 v16 = grid16; Vector3 rot16 = new Vector3(0, 0, 30f);
-            Vector2 v17 = grid17; Vector3 rot17 = new Vector3(0, 0, -30f);
-            Vector2 v20 = grid20; Vector3 rot20 = new Vector3(0, 0, 30f);
-            Vector2 v24 = grid24; Vector3 rot24 = new Vector3(0, 0, 30f);
-            Vector2 v25 = grid25; Vector3 rot25 = new Vector3(0, 0, -30f);
-            Vector2 v27 = grid27; Vector3 rot27 = new Vector3(0, 0, -30f);
-            rnd.StickInstantiate(v9, rot9);
-            rnd.StickInstantiate(v13, rot13);
-            rnd.StickInstantiate(v16, rot16);
-            rnd.StickInstantiate(v17, rot17);
-            rnd.StickInstantiate(v20, rot20);
-            rnd.StickInstantiate(v24, rot24);
-            rnd.StickInstantiate(v25, rot25);
-            rnd.StickInstantiate(v27, rot27);
+            rnd.StickInstantiate(grid9, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid13, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid16, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid17, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid20, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid24, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid25, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid27, new Vector3(0, 0, -30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid1;
@@ -199,24 +173,15 @@ public class Stage3Positions : MonoBehaviour
         }
         if(levelNumber == 25)
         {
-            Vector2 v8 = grid8; Vector3 rot8 = new Vector3(0, 0, -30f);
-            Vector2 v13 = grid13; Vector3 rot13 = new Vector3(0, 0, -30f);
-            Vector2 v16 = grid16; Vector3 rot16 = new Vector3(0, 0, -30f);
-            Vector2 v17 = grid17; Vector3 rot17 = new Vector3(0, 0, -30f);
-            Vector2 v21 = grid21; Vector3 rot21 = new Vector3(0, 0, 30f);
-            Vector2 v26 = grid26; Vector3 rot26 = new Vector3(0, 0, -30f);
-            Vector2 v29 = grid29; Vector3 rot29 = new Vector3(0, 0, -30f);
-            Vector2 v33 = grid33; Vector3 rot33 = new Vector3(0, 0, 30f);
-            Vector2 v36 = grid36; Vector3 rot36 = new Vector3(0, 0, 30f);
-            rnd.StickInstantiate(v8, rot8);
-            rnd.StickInstantiate(v13, rot13);
-            rnd.StickInstantiate(v16, rot16);
-            rnd.StickInstantiate(v17, rot17);
-            rnd.StickInstantiate(v21, rot21);
-            rnd.StickInstantiate(v26, rot26);
-            rnd.StickInstantiate(v29, rot29);
-            rnd.StickInstantiate(v33, rot33);
-            rnd.StickInstantiate(v36, rot36);
+            rnd.StickInstantiate(grid8, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid13, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid16, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid17, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid21, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid26, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid29, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid33, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid36, new Vector3(0, 0, 30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid2;
@@ -234,26 +199,16 @@ public class Stage3Positions : MonoBehaviour
         {
             // This level has ten sticks. Stick counts grow from five in level 21 to fifteen in
             // level 30.
-            Vector2 v7 =  grid7; Vector3 rot7 = new Vector3(0, 0, -30f);
-            Vector2 v11 = grid11; Vector3 rot11 = new Vector3(0, 0, -30f);
-            Vector2 v13 = grid13; Vector3 rot13 = new Vector3(0, 0, -30f);
-            Vector2 v18 = grid18; Vector3 rot18 = new Vector3(0, 0, 30f);
-            Vector2 v21 = grid21; Vector3 rot21 = new Vector3(0, 0, 30f);
-            Vector2 v23 = grid23; Vector3 rot23 = new Vector3(0, 0, -30f);
-            Vector2 v26 = grid26; Vector3 rot26 = new Vector3(0, 0, -30f);
-            Vector2 v28 = grid28; Vector3 rot28 = new Vector3(0, 0, 30f);
-            Vector2 v30 = grid30; Vector3 rot30 = new Vector3(0, 0, 30f);
-            Vector2 v33 = grid33; Vector3 rot33 = new Vector3(0, 0, -30f);
-            rnd.StickInstantiate(v7, rot7);
-            rnd.StickInstantiate(v11, rot11);
-            rnd.StickInstantiate(v13, rot13);
-            rnd.StickInstantiate(v18, rot18);
-            rnd.StickInstantiate(v21, rot21);
-            rnd.StickInstantiate(v23, rot23);
-            rnd.StickInstantiate(v26, rot26);
-            rnd.StickInstantiate(v28, rot28);
-            rnd.StickInstantiate(v30, rot30);
-            rnd.StickInstantiate(v33, rot33);
+            rnd.StickInstantiate(grid7, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid11, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid13, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid18, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid21, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid23, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid26, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid28, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid30, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid33, new Vector3(0, 0, -30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid5;
@@ -269,28 +224,17 @@ public class Stage3Positions : MonoBehaviour
         }
         if(levelNumber == 27)
         {
-            Vector2 v8 = grid8; Vector3 rot8 = new Vector3(0, 0, -30f);
-            Vector2 v10 = grid10; Vector3 rot10 = new Vector3(0, 0, 30f);
-            Vector2 v11 = grid11; Vector3 rot11 = new Vector3(0, 0, -30f);
-            Vector2 v13 = grid13; Vector3 rot13 = new Vector3(0, 0, -30f);
-            Vector2 v16 = grid16; Vector3 rot16 = new Vector3(0, 0, -30f);
-            Vector2 v18 = grid18; Vector3 rot18 = new Vector3(0, 0, 30f);
-            Vector2 v21 = grid21; Vector3 rot21 = new Vector3(0, 0, 30f);
-            Vector2 v23 = grid23; Vector3 rot23 = new Vector3(0, 0, -30f);
-            Vector2 v26 = grid26; Vector3 rot26 = new Vector3(0, 0, -30f);
-            Vector2 v28 = grid28; Vector3 rot28 = new Vector3(0, 0, 30f);
-            Vector2 v30 = grid30; Vector3 rot30 = new Vector3(0, 0, 30f);
-            rnd.StickInstantiate(v8, rot8);
-            rnd.StickInstantiate(v10, rot10);
-            rnd.StickInstantiate(v11, rot11);
-            rnd.StickInstantiate(v13, rot13);
-            rnd.StickInstantiate(v16, rot16);
-            rnd.StickInstantiate(v18, rot18);
-            rnd.StickInstantiate(v21, rot21);
-            rnd.StickInstantiate(v23, rot23);
-            rnd.StickInstantiate(v26, rot26);
-            rnd.StickInstantiate(v28, rot28);
-            rnd.StickInstantiate(v30, rot30);
+            rnd.StickInstantiate(grid8, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid10, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid11, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid13, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid16, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid18, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid21, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid23, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid26, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid28, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid30, new Vector3(0, 0, 30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid2;
@@ -306,30 +250,18 @@ public class Stage3Positions : MonoBehaviour
         }
         if(levelNumber == 28)
         {
-            Vector2 v8 = grid8; Vector3 rot8 = new Vector3(0, 0, -30f);
-            Vector2 v9 = grid9; Vector3 rot9 = new Vector3(0, 0, -30f);
-            Vector2 v16 = grid16; Vector3 rot16 = new Vector3(0, 0, 30f);
-            Vector2 v17 = grid17; Vector3 rot17 = new Vector3(0, 0, 30f);
-            Vector2 v20 = grid20; Vector3 rot20 = new Vector3(0, 0, -30f);
-            Vector2 v21 = grid21; Vector3 rot21 = new Vector3(0, 0, -30f);
-            Vector2 v22 = grid22; Vector3 rot22 = new Vector3(0, 0, -30f);
-            Vector2 v23 = grid23; Vector3 rot23 = new Vector3(0, 0, -30f);
-            Vector2 v26 = grid26; Vector3 rot26 = new Vector3(0, 0, -30f);
-            Vector2 v28 = grid28; Vector3 rot28 = new Vector3(0, 0, 30f);
-            Vector2 v29 = grid29; Vector3 rot29 = new Vector3(0, 0, 30f);
-            Vector2 v30 = grid30; Vector3 rot30 = new Vector3(0, 0, 30f);
-            rnd.StickInstantiate(v8, rot8);
-            rnd.StickInstantiate(v9, rot9);
-            rnd.StickInstantiate(v16, rot16);
-            rnd.StickInstantiate(v17, rot17);
-            rnd.StickInstantiate(v20, rot20);
-            rnd.StickInstantiate(v21, rot21);
-            rnd.StickInstantiate(v22, rot22);
-            rnd.StickInstantiate(v23, rot23);
-            rnd.StickInstantiate(v26, rot26);
-            rnd.StickInstantiate(v28, rot28);
-            rnd.StickInstantiate(v29, rot29);
-            rnd.StickInstantiate(v30, rot30);
+            rnd.StickInstantiate(grid8, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid9, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid16, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid17, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid20, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid21, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid22, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid23, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid26, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid28, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid29, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid30, new Vector3(0, 0, 30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid2;
@@ -345,30 +277,18 @@ public class Stage3Positions : MonoBehaviour
         }
         if(levelNumber == 29)
         {
-            Vector2 v8 = grid8; Vector3 rot8 = new Vector3(0, 0, 30f);
-            Vector2 v9 = grid9; Vector3 rot9 = new Vector3(0, 0, -30f);
-            Vector2 v11 = grid11; Vector3 rot11 = new Vector3(0, 0, 30f);
-            Vector2 v13 = grid13; Vector3 rot13 = new Vector3(0, 0, -30f);
-            Vector2 v15 = grid15; Vector3 rot15 = new Vector3(0, 0, 30f);
-            Vector2 v18 = grid18; Vector3 rot18 = new Vector3(0, 0, 30f);
-            Vector2 v20 = grid20; Vector3 rot20 = new Vector3(0, 0, -30f);
-            Vector2 v22 = grid22; Vector3 rot22 = new Vector3(0, 0, -30f);
-            Vector2 v25 = grid25; Vector3 rot25 = new Vector3(0, 0, -30f);
-            Vector2 v27 = grid27; Vector3 rot27 = new Vector3(0, 0, 30f);
-            Vector2 v30 = grid30; Vector3 rot30 = new Vector3(0, 0, 30f);
-            Vector2 v34 = grid34; Vector3 rot34 = new Vector3(0, 0, -30f);
-            rnd.StickInstantiate(v8, rot8);
-            rnd.StickInstantiate(v9, rot9);
-            rnd.StickInstantiate(v11, rot11);
-            rnd.StickInstantiate(v13, rot13);
-            rnd.StickInstantiate(v15, rot15);
-            rnd.StickInstantiate(v18, rot18);
-            rnd.StickInstantiate(v20, rot20);
-            rnd.StickInstantiate(v22, rot22);
-            rnd.StickInstantiate(v25, rot25);
-            rnd.StickInstantiate(v27, rot27);
-            rnd.StickInstantiate(v30, rot30);
-            rnd.StickInstantiate(v34, rot34);
+            rnd.StickInstantiate(grid8, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid9, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid11, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid13, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid15, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid18, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid20, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid22, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid25, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid27, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid30, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid34, new Vector3(0, 0, -30f));
             if (subLevelNumber == 1)
             {
                 rnd.ball.transform.position = grid2;
@@ -386,36 +306,21 @@ public class Stage3Positions : MonoBehaviour
         {
             // The fifteen sticks here cover cells in every row but the top. Any starting cell
             // moved out of the top row must not land on a stick cell.
-            Vector2 v10 = grid10; Vector3 rot10 = new Vector3(0, 0, 30f);
-            Vector2 v14 = grid14; Vector3 rot14 = new Vector3(0, 0, 30f);
-            Vector2 v15 = grid15; Vector3 rot15 = new Vector3(0, 0, -30f);
-            Vector2 v17 = grid17; Vector3 rot17 = new Vector3(0, 0, 30f);
-            Vector2 v18 = grid18; Vector3 rot18 = new Vector3(0, 0, 30f);
-            Vector2 v19 = grid19; Vector3 rot19 = new Vector3(0, 0, -30f);
-            Vector2 v20 = grid20; Vector3 rot20 = new Vector3(0, 0, -30f);
-            Vector2 v21 = grid21; Vector3 rot21 = new Vector3(0, 0, -30f);
-            Vector2 v23 = grid23; Vector3 rot23 = new Vector3(0, 0, 30f);
-            Vector2 v27 = grid27; Vector3 rot27 = new Vector3(0, 0, 30f);
-            Vector2 v28 = grid28; Vector3 rot28 = new Vector3(0, 0, -30f);
-            Vector2 v31 = grid31; Vector3 rot31 = new Vector3(0, 0, -30f);
-            Vector2 v33 = grid33; Vector3 rot33 = new Vector3(0, 0, -30f);
-            Vector2 v35 = grid35; Vector3 rot35 = new Vector3(0, 0, 30f);
-            Vector2 v36 = grid36; Vector3 rot36 = new Vector3(0, 0, 30f);
-            rnd.StickInstantiate(v10, rot10);
-            rnd.StickInstantiate(v14, rot14);
-            rnd.StickInstantiate(v15, rot15);
-            rnd.StickInstantiate(v17, rot17);
-            rnd.StickInstantiate(v18, rot18);
-            rnd.StickInstantiate(v19, rot19);
-            rnd.StickInstantiate(v20, rot20);
-            rnd.StickInstantiate(v21, rot21);
-            rnd.StickInstantiate(v23, rot23);
-            rnd.StickInstantiate(v27, rot27);
-            rnd.StickInstantiate(v28, rot28);
-            rnd.StickInstantiate(v31, rot31);
-            rnd.StickInstantiate(v33, rot33);
-            rnd.StickInstantiate(v35, rot35);
-            rnd.StickInstantiate(v36, rot36);
+            rnd.StickInstantiate(grid10, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid14, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid15, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid17, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid18, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid19, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid20, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid21, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid23, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid27, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid28, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid31, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid33, new Vector3(0, 0, -30f));
+            rnd.StickInstantiate(grid35, new Vector3(0, 0, 30f));
+            rnd.StickInstantiate(grid36, new Vector3(0, 0, 30f));
             // The three starts are adjacent top-row cells grid4, grid5 and grid6, the right half
             // of the board.
             if(subLevelNumber == 1)
