@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Drives one level: countdown, bucket tap, ball drop, then the collision decides. life and
-/// levelNumberText are static, so they survive scene reloads.
+/// levelNumber are static, so they survive scene reloads.
 /// </summary>
 public class GameController : MonoBehaviour
 {
@@ -27,7 +27,7 @@ public class GameController : MonoBehaviour
     public Text levelIndicator;
     public Text totalStarsText;
     public static int life;
-    public static int levelNumberText;
+    public static int levelNumber;
     public GameObject correctPanel;
     public GameObject wrongPanel;
     public GameObject gameOverPanel;
@@ -62,7 +62,7 @@ public class GameController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        levelIndicator.text = levelNumberText.ToString();
+        levelIndicator.text = levelNumber.ToString();
       
         // Needs AdManager to have created bannerView in an earlier scene.
         AdManager.bannerView.Show();
@@ -70,7 +70,7 @@ public class GameController : MonoBehaviour
         // The countdown starts at 3 seconds but only runs once PlayGame sets playButtonDown.
         timeCounter = 3;
         bucketSelected = false;
-        if (levelNumberText == 1)
+        if (levelNumber == 1)
             pressPlayToStart.SetActive(true);
     }
 
@@ -116,7 +116,7 @@ public class GameController : MonoBehaviour
 
         if (SceneManager.GetActiveScene().name == "Stage1")
         {
-            if (levelNumberText == 1 && timeEnded && !bucketSelected)
+            if (levelNumber == 1 && timeEnded && !bucketSelected)
             {
                 selectCorrectBucket.SetActive(true);
             }
@@ -238,10 +238,10 @@ public class GameController : MonoBehaviour
     {
         // Only clearing the highest reached level unlocks the next; replaying an earlier level
         // unlocks nothing.
-        if (LevelManager.levelReached == levelNumberText)
+        if (LevelManager.levelReached == levelNumber)
         {
             LevelManager.levelReached++;
-            PlayerPrefs.SetInt("levelReached", levelNumberText + 1);
+            PlayerPrefs.SetInt("levelReached", levelNumber + 1);
             // An interstitial follows every fifth unlock: levelReached 6, 11, 16 and so on.
             if(LevelManager.levelReached % 5 == 1)
             {
@@ -257,16 +257,16 @@ public class GameController : MonoBehaviour
         if (stopwatch.Elapsed.TotalSeconds <= 5)
         {
             UnityEngine.Debug.Log("perfect timing=");
-            PlayerPrefs.SetInt("level" + levelNumberText.ToString() + "star", 3);
+            PlayerPrefs.SetInt("level" + levelNumber.ToString() + "star", 3);
         }
         else if (stopwatch.Elapsed.TotalSeconds <= 10)
-            PlayerPrefs.SetInt("level" + levelNumberText.ToString() + "star", 2);
+            PlayerPrefs.SetInt("level" + levelNumber.ToString() + "star", 2);
         else
-            PlayerPrefs.SetInt("level" + levelNumberText.ToString() + "star", 1);
+            PlayerPrefs.SetInt("level" + levelNumber.ToString() + "star", 1);
 
         // Level 45 is the last. The total sums the star keys for levels 1 to 45; an unset key
         // counts as 0.
-        if (levelNumberText == 45)
+        if (levelNumber == 45)
         {
             correctPanel.SetActive(false);
             AdManager.bannerView.Hide();
@@ -316,16 +316,16 @@ public class GameController : MonoBehaviour
 
     public void NextLevel()
     {
-        levelNumberText++;
+        levelNumber++;
         // Level bands: 1–10 Stage1, 11–20 Stage2, 21–30 Stage3, above 30 Stage4. These match
         // LevelManage and LevelButton.SelectScene.
-        if(levelNumberText <= 10)
+        if(levelNumber <= 10)
             SceneManager.LoadScene("Stage1");
-        else if(levelNumberText > 10 && levelNumberText <= 20)
+        else if(levelNumber > 10 && levelNumber <= 20)
             SceneManager.LoadScene("Stage2");
-        else if(levelNumberText > 20 && levelNumberText <= 30)
+        else if(levelNumber > 20 && levelNumber <= 30)
             SceneManager.LoadScene("Stage3");
-        else if(levelNumberText>30)
+        else if(levelNumber>30)
             SceneManager.LoadScene("Stage4");
     }
 
@@ -338,31 +338,31 @@ public class GameController : MonoBehaviour
 
     public void LevelManage()
     {
-        if (levelNumberText <= 10)
+        if (levelNumber <= 10)
         {
             // The integer Random.Range excludes the upper bound: 1 to 3 in the first two stages, 1
             // to 2 in the last two.
             randomNumber = UnityEngine.Random.Range(1, 4);
             stickScale = new Vector3(2.5f, 0.2f,1f);
-            stage1.LoadCorrectLevel(levelNumberText, randomNumber);
+            stage1.LoadCorrectLevel(levelNumber, randomNumber);
         }
-        else if (levelNumberText > 10 && levelNumberText <= 20)
+        else if (levelNumber > 10 && levelNumber <= 20)
         {
             randomNumber = UnityEngine.Random.Range(1, 4);
             stickScale = new Vector3(2f, 0.2f, 1f);
-            stage2.LoadCorrectLevel(levelNumberText, randomNumber);
+            stage2.LoadCorrectLevel(levelNumber, randomNumber);
         }
-        else if (levelNumberText > 20 && levelNumberText <= 30)
+        else if (levelNumber > 20 && levelNumber <= 30)
         {
             randomNumber = UnityEngine.Random.Range(1, 3);
             stickScale = new Vector3(1.95f, 0.15f, 1f);
-            stage3.LoadCorrectLevel(levelNumberText, randomNumber);
+            stage3.LoadCorrectLevel(levelNumber, randomNumber);
         }
-        else if(levelNumberText > 30)
+        else if(levelNumber > 30)
         {
             randomNumber = UnityEngine.Random.Range(1, 3);
             stickScale = new Vector3(1.95f, 0.15f, 1f);
-            stage4.LoadCorrectLevel(levelNumberText, randomNumber);
+            stage4.LoadCorrectLevel(levelNumber, randomNumber);
         }
 
         

@@ -40,7 +40,7 @@ public class LevelButton : MonoBehaviour
         // The level number comes from the label, so the label must hold a plain integer or
         // int.Parse throws.
         levelNumber = int.Parse(LevelText.text.ToString());
-        GameController.levelNumberText = levelNumber;
+        GameController.levelNumber = levelNumber;
         // Same level bands as GameController.NextLevel.
         if(levelNumber <= 10)
             SceneManager.LoadScene("Stage1");
