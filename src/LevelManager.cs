@@ -34,7 +34,6 @@ public class LevelManager : MonoBehaviour
 
         // Defaults to 1, so a fresh install has only the first button enabled.
         levelReached = PlayerPrefs.GetInt("levelReached", 1);
-        int levelStars = PlayerPrefs.GetInt("level" + GameController.levelNumber.ToString() + "star");
 
 
         for (int i = 0; i < levelButtons.Length; i++)

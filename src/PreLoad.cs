@@ -18,9 +18,6 @@ public class PreLoad : MonoBehaviour
         PlayGamesPlatform.DebugLogEnabled = true;
 
         PlayGamesPlatform.Activate();
-
-        int login = PlayerPrefs.GetInt("LoginCounter", 0);
-        string signInStatus = PlayerPrefs.GetString("checkSignIn", "notSignedIn");
     }
     void Start()
     {
