@@ -16,8 +16,7 @@ public class LevelButton : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Button btn = sceneButton.GetComponent<Button>();
-        btn.onClick.AddListener(SelectScene);
+        sceneButton.onClick.AddListener(SelectScene);
     }
 
     // Update is called once per frame
@@ -39,7 +38,7 @@ public class LevelButton : MonoBehaviour
     {
         // The level number comes from the label, so the label must hold a plain integer or
         // int.Parse throws.
-        levelNumber = int.Parse(LevelText.text.ToString());
+        levelNumber = int.Parse(LevelText.text);
         GameController.levelNumber = levelNumber;
         // Same level bands as GameController.NextLevel.
         if(levelNumber <= 10)
